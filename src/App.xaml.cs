@@ -1,0 +1,7 @@
+namespace CustomPicker {
+    /// <summary>
+    /// Interaction logic for App.xaml
+    /// </summary>
+    public partial class App : System.Windows.Application {
+    }
+}
