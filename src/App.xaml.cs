@@ -24,7 +24,7 @@ namespace CustomPicker {
                 // Invariant culture, so that the result can be computed on again.
                 box.Text = Convert.ToString(new DataTable().Compute(box.Text, null), CultureInfo.InvariantCulture);
             }
-            catch (Exception ex) when (ex is InvalidExpressionException || ex is OverflowException) {
+            catch (Exception ex) when (ex is InvalidExpressionException || ex is ArithmeticException) {
                 // An expression that does not compute leaves the text as it is.
             }
         }

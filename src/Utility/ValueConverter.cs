@@ -65,13 +65,13 @@ namespace CustomPicker.Utility
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
             double result = 0;
-            string val = value as string;
+            string val = System.Convert.ToString(value);
             if (!string.IsNullOrEmpty(val))
             {
                 // A failed parse leaves result at zero, so "abc" and "" both give 0.
                 double.TryParse(val, out  result);
             }
-            return result;
+            return result.ToString();
 
         }
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
