@@ -12,24 +12,24 @@ namespace CustomPicker.Utility
         {
             // Here the source is a date and the target is text, the reverse of the usual Convert
             // and ConvertBack roles; a non-DateTime value throws.
-            DateTime result = (DateTime)value;
+            DateTime date = (DateTime)value;
             string format = parameter as string;
             if (!string.IsNullOrEmpty(format))
-            { return result.ToString(format); }
+            { return date.ToString(format); }
             else
             {
                 // With no format parameter, the output follows the current thread culture's short
                 // date pattern.
-                return result.ToShortDateString();
+                return date.ToShortDateString();
             }
         }
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            string result = (string)value;
+            string text = (string)value;
             DateTime date;
             // Parsing uses the current thread culture, not the culture argument; unparseable text
             // yields the current time, so no error reaches the binding.
-            if (DateTime.TryParse(result, out date))
+            if (DateTime.TryParse(text, out date))
             { return date; }
             else
             { return DateTime.Now; }
@@ -76,11 +76,11 @@ namespace CustomPicker.Utility
         }
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            string result = (string)value;
-            double o;
-            if (double.TryParse(result, out o))
+            string text = (string)value;
+            double number;
+            if (double.TryParse(text, out number))
             {
-                return o;
+                return number;
             }
             else
                 return DependencyProperty.UnsetValue;
